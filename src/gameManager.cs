@@ -125,8 +125,34 @@ public class gameManager : MonoBehaviour
         number_31 = Random.Range(21, 24);
 
        _audioSource = this.GetComponent<AudioSource>();
+        Shoot.EventShoot += CountKick;
 
         StartToJava();
+    }
+
+    /// <summary>
+    /// Counts a kick for side A when the keeper is AI-controlled, else for side B, shows its icon,
+    /// image and sound, then swaps shooter and keeper.
+    /// </summary>
+    void CountKick(bool isGoal, Area area)
+    {
+        ballCount++;
+        if (GoalKeeperHorizontalFly.share.IsAIControl)
+        {
+            A_ballCount++;
+            A_ballGoalCount += isGoal ? 1 : 0;
+            ShowLife(true, numALife++, isGoal);
+        }
+        else
+        {
+            B_ballCount++;
+            B_ballGoalCount += isGoal ? 1 : 0;
+            ShowLife(false, numBLife++, isGoal);
+        }
+        int image = isGoal ? 0 : (area == Area.Top || area == Area.Left || area == Area.Right) ? 1 : 2;
+        ShowImage(image);
+        _audioSource.PlayOneShot(image == 0 ? goal : image == 1 ? miss : saved);
+        TurnShooterAndKeeper();
     }
 
 
@@ -163,6 +189,22 @@ public class gameManager : MonoBehaviour
             {
                 FailedOrVictory();
             }
+        }
+
+        if (A_win)
+        {
+            winner.SetActive(true);
+            Reset();
+        }
+        else if (B_win)
+        {
+            _audioSource.PlayOneShot(loss);
+            loser.SetActive(true);
+            Reset();
+        }
+        else if (deuce)
+        {
+            Reset();
         }
 
         //for 1.5sec
@@ -369,11 +411,13 @@ public class gameManager : MonoBehaviour
         numBLife = 0;
 
         timer = 0;
+        prevShoot = false;
 
-        // Each new match starts like the player-shoots branch of TurnShooterAndKeeper at z -11,
-        // leaving keeper level and shot speed as set above.
+        // Each new match starts like the player-shoots branch of TurnShooterAndKeeper at z -11 with
+        // the player's shot speed, leaving keeper level and the AI's shot speed as set above.
         GKHorizontalFlyDebug.share.OnToggle_BeGoalKeeper(false);
         SwitchCamera.share.onValueChange_FrontCamera(true);
+        Shoot.share._zVelocity = 24;
         Shoot.share.BallPositionZ = -11f;
         DemoShoot.share.Reset(false);
 
