@@ -71,7 +71,7 @@ public class gameManager : MonoBehaviour
     public int number_21;
     public int number_31;
     /// <summary>
-    /// Bracket slots: 0-7 for round 0, 8-11 for round 1 and 12-13 for round 2.
+    /// Bracket slots: 0-7 for round 0, 8-11 for round 1, 12-13 for round 2 and 14 for the champion.
     /// </summary>
     public Image[] TeamGoupMatch;
     public GameObject Chart; 
@@ -379,9 +379,9 @@ public class gameManager : MonoBehaviour
                     Chart.SetActive(true);
                     break;
                 case 8:
-                    // For the final win the player's flag goes into slot 6, the win text is shown
+                    // For the final win the player's flag goes into slot 14, the win text is shown
                     // and Next is swapped for Back, so Onclick_Back is the way out.
-                    TeamGoupMatch[6].sprite = Resources.Load(SelectTeam.share.teamName[SelectTeam.share.numTeam], typeof(Sprite)) as Sprite;
+                    TeamGoupMatch[14].sprite = Resources.Load(SelectTeam.share.teamName[SelectTeam.share.numTeam], typeof(Sprite)) as Sprite;
                     Chart.SetActive(true);
                     winText.SetActive(true);
                     buttonBack.SetActive(true);
@@ -599,7 +599,7 @@ public class gameManager : MonoBehaviour
                         TeamGoupMatch[5].sprite = Resources.Load(SelectTeam.share.teamName[number_21], typeof(Sprite)) as Sprite;
                         TeamGoupMatch[6].sprite = Resources.Load(SelectTeam.share.teamName[number_3], typeof(Sprite)) as Sprite;
                         TeamGoupMatch[7].sprite = Resources.Load(SelectTeam.share.teamName[number_31], typeof(Sprite)) as Sprite;
-                        Team_1.sprite = TeamGoupMatch[5].sprite;
+                        Team_1.sprite = TeamGoupMatch[1].sprite;
                         break;
                     case 2:
                         if (numTeam != number_2)
