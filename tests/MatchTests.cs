@@ -31,6 +31,18 @@ public class MatchTests
         Assert.False(manager._image.gameObject.activeSelf);
     }
 
+    [Theory]
+    [InlineData(3, 1)]
+    [InlineData(9, 0)]
+    public void AHigherKeeperLevelSavesAKickThatALowerOneLetsIn(int level, int goals)
+    {
+        using Scene scene = new Scene("penalty");
+        scene.Choose(2, 4);
+        GoalKeeperLevel.share.setLevel(level);
+        scene.Kick(250);
+        Assert.Equal(goals, manager.A_ballGoalCount);
+    }
+
     [Fact]
     public void TheAIKicksTwoAndAHalfSecondsAfterTheSwapButNotWhilePaused()
     {
