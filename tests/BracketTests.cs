@@ -1,12 +1,8 @@
 using Xunit;
+using static Program;
 
 public class BracketTests
 {
-    static gameManager manager
-    {
-        get { return Program.manager; }
-    }
-
     [Fact]
     public void AGroupOnePlayerMeetsItsPairInEachRoundAndEndsAsChampionInSlotFourteen()
     {

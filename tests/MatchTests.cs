@@ -1,13 +1,9 @@
 using UnityEngine;
 using Xunit;
+using static Program;
 
 public class MatchTests
 {
-    static gameManager manager
-    {
-        get { return Program.manager; }
-    }
-
     [Theory]
     [InlineData(350, true, "goal")]
     [InlineData(500, false, "miss")]

@@ -1,13 +1,9 @@
 using UnityEngine;
 using Xunit;
+using static Program;
 
 public class PenaltyTests
 {
-    static gameManager manager
-    {
-        get { return Program.manager; }
-    }
-
     [Fact]
     public void OpensOnTheMainMenuAndTellsTheActivity()
     {
