@@ -462,11 +462,11 @@ public class gameManager : MonoBehaviour
     }
 
     /////////// for Life Icons /////////// 
-    public void ShowImage(int a)
+    public void ShowImage(int image)
     {
         // 0 is goal, 1 and 3 are miss and 2 is saved. Any other value keeps the last sprite but
         // still shows it and starts the fade.
-        switch (a)
+        switch (image)
         {
             case 0:
                 _image.sprite = Resources.Load("goal", typeof(Sprite)) as Sprite;
