@@ -175,11 +175,11 @@ public class gameManager : MonoBehaviour
         // No result is possible before 6 kicks. After 5 the best lead is 3 with 3 kicks left,
         // which is not larger. After three each, a 3-0 lead beats the 2 kicks left. This runs
         // every frame.
-        if (ballCount >= 6 && ballCount < 10)
+        if (ballCount >= 6 && ballCount < maxBallCount)
         {
             FailedOrVictory();
         }
-        else if (ballCount == 10)
+        else if (ballCount == maxBallCount)
         {
             if (A_ballGoalCount == B_ballGoalCount)
             {
@@ -275,7 +275,7 @@ public class gameManager : MonoBehaviour
     public void FailedOrVictory()
     {
         int num;
-        // maxBallCount is split evenly here, but Update's 6 and 10 and the 5 icons cleared in
+        // maxBallCount is split evenly here, but Update's 6 and the 5 icons cleared in
         // Reset are written out separately.
         num = maxBallCount / 2;
         if (A_ballGoalCount > B_ballGoalCount)
