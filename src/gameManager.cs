@@ -223,7 +223,7 @@ public class gameManager : MonoBehaviour
         if (BugForShootChecking == true)
         {
             bugTimer += Time.deltaTime;
-            if (bugTimer >= (5))
+            if (bugTimer >= 5)
             {
                 A_win = true;
                 Reset();
